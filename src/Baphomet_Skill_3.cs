@@ -1,0 +1,77 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Cooldown button for the third attack skill, which can also mark a second target.
+/// </summary>
+public class Baphomet_Skill_3 : MonoBehaviour
+{
+	public  GameObject Skill_Fire_Effect;
+	public  GameObject Skill_BeHit_Effect;
+	public  GameObject Fire_Effect_Csys;
+	public  GameObject[] Npc_Csys;
+	public  UISprite CD_icon;
+	public  Animator Baphomet_Animator;
+	private float CD;
+	public  UILabel CD_label;
+	public  GameObject GongJi_Effect;
+	public  GameObject Hit_WarriorFuBen_Dian;
+	public  GameObject Say_Hit;
+
+	void Start () 
+	{
+		// 13.6 s at level 1; level 10 reaches the 0.5 s floor.
+		CD=Mathf.Clamp(15.1f-1.5f*Warrior_Baphomet.Skill_3_lv,0.5f,15.1f);
+	}
+
+	void Update () 
+	{
+		if((CD-=Time.deltaTime)>0)
+		{
+			CD_icon.GetComponent<UISprite>().fillAmount=CD/Mathf.Clamp(15.1f-1.5f*Warrior_Baphomet.Skill_3_lv,0.5f,15.1f);
+			GetComponent<UIButton>().isEnabled=false;
+		}
+		if(CD>=1.0f)
+		{
+			CD_label.GetComponent<UILabel>().text=((int)CD).ToString();
+		}
+		if(CD<1.0f)
+		{
+			CD_label.GetComponent<UILabel>().text=string.Empty;
+		}
+		if(CD<=0)
+		{
+			CD_icon.GetComponent<UISprite>().fillAmount=0;
+			GetComponent<UIButton>().isEnabled=true;
+		}
+		if(UI_Pointer_playing.Pointer==5||Warrior_Baphomet.Hiting||Warrior_Baphomet.Dead==1||UI_button_auto.state==true)
+		{
+			GetComponent<UIButton>().isEnabled=false;
+		}
+	}
+	void OnClick()
+	{
+		if(UI_Pointer_playing.Pointer!=5&&Warrior_Baphomet.Hiting==false)
+		{
+			Baphomet_Animator.Play("Hit");
+			Warrior_Baphomet.Hiting=true;
+			Instantiate(Say_Hit,transform.position,transform.rotation);
+			// Same multiplier band as the second skill but driven by the third skill's level.
+			Game.Warrior_Attack_temp=UnityEngine.Random.Range((int)((Warrior_Baphomet.Attack+Warrior_Baphomet.Attack*0.2*Warrior_Baphomet.Skill_3_lv)*1.2),(int)((Warrior_Baphomet.Attack+Warrior_Baphomet.Attack*0.2*Warrior_Baphomet.Skill_3_lv)*1.5));
+			Instantiate(Skill_Fire_Effect,Fire_Effect_Csys.transform.position,Fire_Effect_Csys.transform.rotation);
+				Instantiate(Skill_BeHit_Effect,Npc_Csys[UI_Pointer_playing.Pointer].transform.position,Skill_BeHit_Effect.transform.rotation);
+			// tag2_Hit uses 5 as the no-second-target value, matching the main pointer check.
+			if(UI_Pointer_playing.tag2_Hit!=5)
+			{
+				Instantiate(Skill_BeHit_Effect,Npc_Csys[UI_Pointer_playing.tag2_Hit].transform.position,Skill_BeHit_Effect.transform.rotation);
+			}
+			CD=Mathf.Clamp(15.1f-1.5f*Warrior_Baphomet.Skill_3_lv,0.5f,15.1f);
+		}
+		// Runs whether or not the skill fired, so a charge can be spent on a blocked click.
+		if(Warrior_Baphomet.Wp_gongji>0)
+		{
+			Warrior_Baphomet.Wp_gongji-=1;
+			Instantiate(GongJi_Effect,Hit_WarriorFuBen_Dian.transform.position,GongJi_Effect.transform.rotation);
+		}
+	}
+}

@@ -1,0 +1,129 @@
+using UnityEngine;
+
+/// <summary>
+/// Map button for the fuben2 dungeon: shows a cooldown or locked state, selects on first click and
+/// loads the level on the next.
+/// </summary>
+public class Map_button_DragonLady : MonoBehaviour {
+	public GameObject Button_Boss;
+	public GameObject Button_DevilMaid;
+	public GameObject Button_DarkSwordsman;
+	public GameObject Button_Baphomet;
+	public GameObject Button_Dullahan;
+	public GameObject Button_LionKing;
+	
+	private float timer;
+	/// <summary>
+	/// Shared by every instance; selecting another map button clears it, so only one button counts
+	/// as selected at a time.
+	/// </summary>
+	public static bool on_xuanzhong=false;
+	/// <summary>
+	/// Cooldown in seconds; 1800 is 30 minutes.
+	/// </summary>
+	public static float Fuben2_timer=1800;
+	private bool on_jinru=false;
+	
+	public GameObject state3_label;
+	public GameObject state2_label;
+	public UISprite Over;
+	public UIPanel loading;
+
+	
+	// Use this for initialization
+	void Start () {
+		// A missing key reads as 0, so on a first run the cooldown starts finished.
+		Fuben2_timer=PlayerPrefs.GetFloat("Fuben2_timer");
+		Warrior_DragonLady.Have=PlayerPrefs.GetInt("Warrior_DragonLady_Have");
+		Warrior_DragonLady.Dead=PlayerPrefs.GetInt("Warrior_DragonLady_Dead");
+		Game.WP_hell=PlayerPrefs.GetInt("WP_hell");
+		Game.Helling=PlayerPrefs.GetInt("Helling");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Clamped so the timer never goes below 0 or above 1800, even after a long frame.
+		Fuben2_timer = Mathf.Clamp(Fuben2_timer - Time.deltaTime, 0, 1800);
+
+		// Hero not owned or dead: show the locked label and disable the button.
+		if (Warrior_DragonLady.Have==0 || Warrior_DragonLady.Dead==1) {
+			state2_label.GetComponent<UILabel>().color=new Color(1,1,1,0);
+			state3_label.GetComponent<UILabel>().color=new Color(1,1,1,1);
+			Over.color=new Color(1,1,1,1);
+			GetComponent<UIButton>().isEnabled = false;
+		}
+
+		// Checked after the locked state, so a running cooldown shows the timer label in its
+		// place. Example: 754 s gives 12 minutes and 34 seconds, shown as "12:34"; both parts
+		// clamp to 59.
+		if (Fuben2_timer>0) {
+			state2_label.GetComponent<UILabel>().text=""+((int)Mathf.Clamp(Fuben2_timer/60,0,59)).ToString("00")+":"+((int)Mathf.Clamp(Fuben2_timer%60,0,59)).ToString("00");
+			state2_label.GetComponent<UILabel>().color=new Color(1,1,1,1);
+			state3_label.GetComponent<UILabel>().color=new Color(1,1,1,0);
+			Over.color=new Color(1,1,1,1);
+			GetComponent<UIButton>().isEnabled = false;
+		}
+
+		// Only with no cooldown and a live, owned hero does the button enable and the overlay
+		// hide.
+		if (Fuben2_timer<=0 && Warrior_DragonLady.Have==1 && Warrior_DragonLady.Dead==0) {
+			state2_label.GetComponent<UILabel>().color=new Color(1,1,1,0);
+			state3_label.GetComponent<UILabel>().color=new Color(1,1,1,0);
+			Over.color=new Color(1,1,1,0);
+			GetComponent<UIButton>().isEnabled = true;
+		}
+
+		// The loading panel stays on screen for 2 seconds before the level loads.
+		if (on_jinru) {
+			loading.transform.position=new Vector3(0,0,0);
+			if ((timer+=Time.deltaTime)>=2) {
+
+				Application.LoadLevel("fuben2");
+
+				// Hard mode uses one ticket per entry and keeps hard mode on for the dungeon.
+				if (Game.Hell) {
+					Game.WP_hell--;
+					Game.Helling=1;
+				}
+
+				// Entering restarts the 30-minute cooldown.
+				Fuben2_timer=1800;
+
+				timer=0;
+			}
+		}
+
+		// Saved every frame so the cooldown and ticket count survive scene changes and restarts.
+		PlayerPrefs.SetFloat("Fuben2_timer",Fuben2_timer);
+		PlayerPrefs.SetInt("Helling",Game.Helling);
+		PlayerPrefs.SetInt("WP_hell",Game.WP_hell);
+	}
+
+	void OnClick () {
+		// A second click on the selected button starts entry; on_jinru is only reset when the
+		// object is destroyed.
+		if (on_xuanzhong) {
+			on_jinru=true;
+		}
+
+		// First click enlarges this button, shrinks the others and takes the shared selection from
+		// them.
+		if (!on_xuanzhong) {
+			transform.localScale=new Vector3(1.2f,1.2f,1);
+			Button_Boss.transform.localScale=new Vector3(1,1,1);
+			Button_DevilMaid.transform.localScale=new Vector3(1,1,1);
+			Button_DarkSwordsman.transform.localScale=new Vector3(1,1,1);
+			Button_Baphomet.transform.localScale=new Vector3(1,1,1);
+			Button_Dullahan.transform.localScale=new Vector3(1,1,1);
+			Button_LionKing.transform.localScale=new Vector3(1,1,1);
+			on_xuanzhong=true;
+			Map_button_Boss.on_xuanzhong=false;
+			Map_button_DevilMaid.on_xuanzhong=false;
+			Map_button_DarkSwordsman.on_xuanzhong=false;
+			Map_button_Baphomet.on_xuanzhong=false;
+			Map_button_Dullahan.on_xuanzhong=false;
+			Map_button_LionKing.on_xuanzhong=false;
+		}
+	}
+}

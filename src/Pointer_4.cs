@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class Pointer_4 : MonoBehaviour {
+	// 鼠标在NPC上 立刻为1
+	public static bool HaveNpc = false;
+
+	void Update () {
+		// Advances step 3 to 4 only while no Npc-tagged collider has touched this arrow.
+		if (!HaveNpc) {
+			if (UI_Pointer_playing.Pointer == 3) {
+				UI_Pointer_playing.Pointer = 4;
+			}
+		}
+	}
+	/// <summary>
+	/// Clicking while over an Npc steps back to 3.
+	/// </summary>
+	void OnMouseDown() {
+		if (HaveNpc) {
+			UI_Pointer_playing.Pointer = 3;
+		}
+	}
+	
+	void OnTriggerStay2D (Collider2D other)
+	{
+		if (other.tag == "Npc") {
+			HaveNpc = true;
+		}
+		if (other.tag == "NpcFalse") {
+			HaveNpc = false;
+		}
+	}
+}

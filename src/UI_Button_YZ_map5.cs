@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class UI_Button_YZ_map5 : MonoBehaviour {
+	
+	public UIPanel panel_UI;
+	
+	/// <summary>
+	/// Records stage 5 as the pick, then moves the panel to the origin and tweens it in.
+	/// </summary>
+	void OnClick()
+	{
+		Game.YZ_Fuben_Mun = 5;
+		panel_UI.transform.position = new Vector3(0,0,0);
+		
+		panel_UI.GetComponent <TweenAlpha>().PlayForward ();
+		
+		panel_UI.GetComponent <TweenScale>().PlayForward ();
+
+		
+	}
+	
+}

@@ -1,0 +1,69 @@
+using UnityEngine;
+
+/// <summary>
+/// Scene script for map 4. It returns to main 2 seconds after Warrior_DarkSwordsman.Dead becomes 1
+/// and keeps all cooldowns running.
+/// </summary>
+public class UI_GameMun_Fuben3 : MonoBehaviour {
+	
+	public UIPanel Panel_exit;
+	public UIPanel Panel_Over;
+	private float timer;
+
+	void Start () {
+		// The item buttons act on Warrior_DarkSwordsman when this value is 4.
+		Game.Map_Mun=4;
+		
+		// GetFloat yields 0 for absent keys, so a new save starts with no cooldown.
+		Map_button_DevilMaid.Fuben1_timer=PlayerPrefs.GetFloat("Fuben1_timer");
+		Warrior_DevilMaid.ZF_timer=PlayerPrefs.GetFloat("Warrior_DevilMaid_ZF_timer");
+		Map_button_DragonLady.Fuben2_timer=PlayerPrefs.GetFloat("Fuben2_timer");
+		Warrior_DragonLady.ZF_timer=PlayerPrefs.GetFloat("Warrior_DragonLady_ZF_timer");
+		Map_button_DarkSwordsman.Fuben3_timer=PlayerPrefs.GetFloat("Fuben3_timer");
+		Warrior_DarkSwordsman.ZF_timer=PlayerPrefs.GetFloat("Warrior_DarkSwordsman_ZF_timer");
+		Map_button_Baphomet.Fuben4_timer=PlayerPrefs.GetFloat("Fuben4_timer");
+		Warrior_Baphomet.ZF_timer=PlayerPrefs.GetFloat("Warrior_Baphomet_ZF_timer");
+		Map_button_Dullahan.Fuben5_timer=PlayerPrefs.GetFloat("Fuben5_timer");
+		Warrior_Dullahan.ZF_timer=PlayerPrefs.GetFloat("Warrior_Dullahan_ZF_timer");
+		Map_button_LionKing.Fuben6_timer=PlayerPrefs.GetFloat("Fuben6_timer");
+		Warrior_LionKing.ZF_timer=PlayerPrefs.GetFloat("Warrior_LionKing_ZF_timer");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// The tweens restart each frame during the death wait, and the load fires once 2 seconds
+		// have accumulated.
+		if(Warrior_DarkSwordsman.Dead==1){
+			Panel_exit.GetComponent<TweenPosition>().PlayForward();
+			Panel_Over.GetComponent<TweenPosition>().PlayForward();
+			if((timer += Time.deltaTime)>=2.0f){
+				Application.LoadLevel("main");
+				timer=0;
+			}
+		}
+		
+		// Counts down every dungeon's cooldown, not only this one's, within 0 to 1800 seconds. The
+		// clamp stops it from going negative.
+		Map_button_DevilMaid.Fuben1_timer=Mathf.Clamp(Map_button_DevilMaid.Fuben1_timer-Time.deltaTime,0,1800.0f);
+		Map_button_DragonLady.Fuben2_timer=Mathf.Clamp(Map_button_DragonLady.Fuben2_timer-Time.deltaTime,0,1800.0f);
+		Map_button_DarkSwordsman.Fuben3_timer=Mathf.Clamp(Map_button_DarkSwordsman.Fuben3_timer-Time.deltaTime,0,1800.0f);
+		Map_button_Baphomet.Fuben4_timer=Mathf.Clamp(Map_button_Baphomet.Fuben4_timer-Time.deltaTime,0,1800.0f);
+		Map_button_Dullahan.Fuben5_timer=Mathf.Clamp(Map_button_Dullahan.Fuben5_timer-Time.deltaTime,0,1800.0f);
+		Map_button_LionKing.Fuben6_timer=Mathf.Clamp(Map_button_LionKing.Fuben6_timer-Time.deltaTime,0,1800.0f);
+		// Persisted every frame so the cooldowns carry across scenes and sessions.
+		PlayerPrefs.SetFloat("Fuben1_timer",Map_button_DevilMaid.Fuben1_timer);
+		PlayerPrefs.SetFloat("Fuben2_timer",Map_button_DragonLady.Fuben2_timer);
+		PlayerPrefs.SetFloat("Fuben3_timer",Map_button_DarkSwordsman.Fuben3_timer);
+		PlayerPrefs.SetFloat("Fuben4_timer",Map_button_Baphomet.Fuben4_timer);
+		PlayerPrefs.SetFloat("Fuben5_timer",Map_button_Dullahan.Fuben5_timer);
+		PlayerPrefs.SetFloat("Fuben6_timer",Map_button_LionKing.Fuben6_timer);
+		
+		PlayerPrefs.SetFloat("Warrior_DevilMaid_ZF_timer",Warrior_DevilMaid.ZF_timer);
+		PlayerPrefs.SetFloat("Warrior_DragonLady_ZF_timer",Warrior_DragonLady.ZF_timer);
+		PlayerPrefs.SetFloat("Warrior_DarkSwordsman_ZF_timer",Warrior_DarkSwordsman.ZF_timer);
+		PlayerPrefs.SetFloat("Warrior_Baphomet_ZF_timer",Warrior_Baphomet.ZF_timer);
+		PlayerPrefs.SetFloat("Warrior_Dullahan_ZF_timer",Warrior_Dullahan.ZF_timer);
+		PlayerPrefs.SetFloat("Warrior_LionKing_ZF_timer",Warrior_LionKing.ZF_timer);
+	}
+	
+}

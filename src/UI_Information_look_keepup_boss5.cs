@@ -1,0 +1,58 @@
+using UnityEngine;
+
+public class UI_Information_look_keepup_boss5 : MonoBehaviour
+{
+	private int gold;
+	public UILabel label_gold;
+	public UILabel label_keepup;
+	public UIScrollBar bar_lv;
+	
+	void Start()
+	{
+		Player.Skill_5_lv = PlayerPrefs.GetInt("Skill_5_lv");
+	}
+	
+	
+	void Update()
+	{
+		// Cost grows with the square of the level, e.g. level 2 costs 50000 + 2*2*28500 = 164000
+		// gold.
+		gold = 50000 + Player.Skill_5_lv*Player.Skill_5_lv*28500;
+		
+		label_keepup.GetComponent<UILabel>().text = "ATK: "+(40+Player.Skill_5_lv*8)+"%";
+		
+		bar_lv.GetComponent<UIScrollBar>().barSize = Mathf.Clamp(Player.Skill_5_lv/10f, 0, 1);
+
+		if(Player.Skill_5_lv < 10)
+		{
+			label_gold.GetComponent<UILabel>().text = gold.ToString();
+		}
+		
+		if(Player.Skill_5_lv == 10)
+		{
+			label_gold.GetComponent<UILabel>().text = "Max";
+		}
+		
+		// Disabled when gold is short or the level has reached the cap of ten.
+		if(Game.Gold < gold||Player.Skill_5_lv >= 10)
+		{
+			GetComponent<UIButton>().isEnabled = false;
+		}
+		if(Game.Gold >= gold&&Player.Skill_5_lv < 10)
+		{
+			GetComponent<UIButton>().isEnabled = true;
+		}
+
+		// Saved every frame, so the level read in Start is always the last one shown.
+		PlayerPrefs.SetInt("Skill_5_lv", Player.Skill_5_lv);
+	}
+	
+	void OnClick()
+	{
+		if(Game.Gold >= gold&&Player.Skill_5_lv < 10)
+		{
+			Game.Gold -= gold;
+			Player.Skill_5_lv ++;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UI_Wupin_button_23 : MonoBehaviour {
+
+	/// <summary>
+	/// Selects item 23 as the one the buy button buys.
+	/// </summary>
+	private void OnClick () {
+		UI_Wupin_button_buy.Wp_num = 23;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UI_Wupin_button_5 : MonoBehaviour {
+
+	/// <summary>
+	/// Selects item 5 as the one the buy button buys.
+	/// </summary>
+	private void OnClick () {
+		UI_Wupin_button_buy.Wp_num = 5;
+	}
+}
