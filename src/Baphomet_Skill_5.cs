@@ -65,10 +65,10 @@ public class Baphomet_Skill_5 : MonoBehaviour
 				Instantiate(HPup_BT_skill56,Hit_WarriorFuBen_Dian.transform.position,HPup_BT_skill56.transform.rotation);
 				// Heals by exactly the rolled damage, so the heal shares the same random roll.
 				Warrior_Baphomet.Hp+=Game.Warrior_Attack_temp*1;
-				HP_BT_skill56.BeHit="+"+Game.Warrior_Attack_temp*1;
-				// temp and BeHit are static on HP_BT_skill56, so they must be set for the popup
+				HP_BeHit_warrior.BeHit="+"+Game.Warrior_Attack_temp*1;
+				// temp and BeHit are static on HP_BeHit_warrior, so they must be set for the popup
 				// text just spawned to show them.
-				HP_BT_skill56.temp=2;
+				HP_BeHit_warrior.temp=2;
 		}
 		// Runs regardless of the skill guard above.
 		if(Warrior_Baphomet.Wp_gongji>0)

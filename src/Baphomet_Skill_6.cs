@@ -68,9 +68,9 @@ public class Baphomet_Skill_6 : MonoBehaviour
 				Instantiate(HPup_BT_skill56,Hit_WarriorFuBen_Dian.transform.position,HPup_BT_skill56.transform.rotation);
 				// Heals double the rolled damage, so the heal rises with both attack and level.
 				Warrior_Baphomet.Hp+=Game.Warrior_Attack_temp*2;
-				HP_BT_skill56.BeHit="+"+Game.Warrior_Attack_temp*2;
-				// Static fields on HP_BT_skill56 feed the popup spawned just above.
-				HP_BT_skill56.temp=2;
+				HP_BeHit_warrior.BeHit="+"+Game.Warrior_Attack_temp*2;
+				// Static fields on HP_BeHit_warrior feed the popup spawned just above.
+				HP_BeHit_warrior.temp=2;
 		}
 		// Independent of the skill condition, so a charge is spent on any click.
 		if(Warrior_Baphomet.Wp_gongji>0)
