@@ -16,6 +16,7 @@ namespace UnityEngine
         {
             var source = original as GameObject ?? ((Component)original).gameObject;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
+            copy.components.Clear();
             var map = new Dictionary<object, object> { [source] = copy };
             foreach (var component in source.components)
             {
@@ -48,10 +49,11 @@ namespace UnityEngine
         public GameObject(string name)
         {
             this.name = name;
+            AddComponent<Transform>();
             Scene.objects.Add(this);
         }
 
-        public Transform transform => GetComponent<Transform>() ?? AddComponent<Transform>();
+        public Transform transform => GetComponent<Transform>();
         public IEnumerable<Component> Components => components;
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
@@ -90,7 +92,7 @@ namespace UnityEngine
                 if (member is FieldInfo f) { mine = f.GetValue(this); theirs = f.GetValue(blank); }
                 else if (member is PropertyInfo p && p.CanWrite && p.GetIndexParameters().Length == 0) { mine = p.GetValue(this); theirs = p.GetValue(blank); }
                 else continue;
-                if (!Equals(mine, theirs)) parts.Add(member.Name + "=" + mine);
+                if (!Equals(mine, theirs)) parts.Add(GetType().Name + "." + member.Name + "=" + mine);
             }
             return string.Join(" ", parts);
         }
