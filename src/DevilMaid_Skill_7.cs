@@ -30,7 +30,7 @@ public class DevilMaid_Skill_7 : MonoBehaviour
 
 	void Start ()
 	{
-		CD=Mathf.Clamp(20.1f-2f*Warrior_DevilMaid.Skill_2_lv,3.1f,20.1f);
+		CD=Mathf.Clamp(20.1f-2f*Warrior_DevilMaid.Skill_3_lv,3.1f,20.1f);
 	}
 
 	void Update ()
@@ -41,8 +41,8 @@ public class DevilMaid_Skill_7 : MonoBehaviour
 		if((CD-=Time.deltaTime)>0)
 		{
 			// Fill runs from 1 down to 0 against the full cooldown for the current level, e.g.
-			// Skill_2_lv 4 gives 20.1-8 = 12.1 seconds.
-			CD_icon.GetComponent<UISprite>().fillAmount=CD/Mathf.Clamp(20.1f-2f*Warrior_DevilMaid.Skill_2_lv,3.1f,20.1f);
+			// Skill_3_lv 4 gives 20.1-8 = 12.1 seconds.
+			CD_icon.GetComponent<UISprite>().fillAmount=CD/Mathf.Clamp(20.1f-2f*Warrior_DevilMaid.Skill_3_lv,3.1f,20.1f);
 			GetComponent<UIButton>().isEnabled=false;
 			
 		}

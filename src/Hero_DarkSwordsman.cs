@@ -141,7 +141,7 @@ public class DarkSwordsman_Skill_1 : MonoBehaviour
             // Pointer indexes Npc_Csys, so it must be a valid slot whenever it is not 5.
             Instantiate(Skill_BeHit_Effect, Npc_Csys[UI_Pointer_playing.Pointer].transform.position, Skill_BeHit_Effect.transform.rotation); //(Onlyone)
  
-            CD = Mathf.Clamp((3.1f - 0.30f * Player.Skill_1_lv), 0.50f, 3.10f);
+            CD = Mathf.Clamp((3.1f - 0.30f * Warrior_DarkSwordsman.Skill_1_lv), 0.50f, 3.10f);
 
         }
 

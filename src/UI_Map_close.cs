@@ -18,6 +18,7 @@ public class UI_Map_close : MonoBehaviour {
 	}
 
 	void OnClick () {
+		on = true;
 		Panel_close.GetComponent<TweenAlpha>().PlayReverse();
 		Panel_close.GetComponent<TweenScale>().PlayReverse();
 	}

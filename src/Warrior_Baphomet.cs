@@ -236,7 +236,7 @@ public class Warrior_Baphomet : MonoBehaviour {
             {
                 Npc_Animator.Play("Hit");
                 // Integer Range(0, 101) gives 0–100. Rolls of 0–50 choose the single-target hit,
-                // 51–80 the two-target hit, and 91–100 the tripled hit.
+                // 51–80 the two-target hit, and 81–100 the tripled hit.
                 Hit_temp = Random.Range(0, 101);
                 Instantiate(HitFire_effect, HitDian.transform.position, HitDian.transform.rotation);
                 Instantiate(Say_Hit, transform.position, transform.rotation);
@@ -264,7 +264,7 @@ public class Warrior_Baphomet : MonoBehaviour {
                     HitCd = 0;
                     HitCd_temp = Random.Range(3, 5);
                 }
-                if (Hit_temp > 90)
+                if (Hit_temp > 80)
                 {
                     // The heavy hit triples the rolled value and sets a longer 5–6 second
                     // cooldown.

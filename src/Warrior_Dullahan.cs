@@ -362,17 +362,16 @@ public class Warrior_Dullahan : MonoBehaviour
 						Behit_Crit_temp=Random.Range(0,101);
 						if(Behit_Crit_temp>Game.Npc_Crit) //受击方吸取判断
 						{
-							Hp-=Game.Npc_Attack_temp;
+							Hp-=(int)(Game.Npc_Attack_temp*0.5);
 							// While silenced, only half of a normal hit (0.8 of the base for a
-							// critical) comes off gold HP and is displayed, while Hp still loses
-							// the full amount.
+							// critical) comes off Hp and gold HP and is displayed.
 							Hp_gold=Mathf.Clamp(Hp_gold-(int)(Game.Npc_Attack_temp*0.5),0,999999999);
 							HP_BeHit_warrior.BeHit="-"+((int)(Game.Npc_Attack_temp*0.5)).ToString();
 							HP_BeHit_warrior.temp=0; //伤害,发散飘动
 						}
 						if(Behit_Crit_temp<=Game.Npc_Crit) //被吸取
 						{
-							Hp-=(int)(Game.Npc_Attack_temp*1.5);
+							Hp-=(int)(Game.Npc_Attack_temp*0.8);
 							Hp_gold=Mathf.Clamp(Hp_gold-(int)(Game.Npc_Attack_temp*0.8),0,999999999);
 							HP_BeHit_warrior.BeHit="-"+((int)(Game.Npc_Attack_temp*0.8)).ToString();
 							HP_BeHit_warrior.temp=1; //强力大伤害,笔直往上
