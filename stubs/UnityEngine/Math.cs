@@ -54,7 +54,7 @@ namespace UnityEngine
         public static float Atan(float f) => (float)Math.Atan(f);
 
         public static float MoveTowards(float current, float target, float maxDelta) =>
-            Math.Abs(target - current) <= maxDelta ? target : current + Math.Sign(target - current) * maxDelta;
+            Math.Abs(target - current) <= maxDelta ? target : current + (target > current ? maxDelta : -maxDelta);
 
         /// <summary>Turns the shorter way round; lands exactly on the target once within reach.</summary>
         public static float MoveTowardsAngle(float current, float target, float maxDelta)
@@ -62,7 +62,7 @@ namespace UnityEngine
             float delta = Repeat360(target - current);
             if (delta > 180) delta -= 360;
             if (Math.Abs(delta) <= maxDelta) return target;
-            return current + Math.Sign(delta) * maxDelta;
+            return current + (delta > 0 ? maxDelta : -maxDelta);
         }
 
         internal static float Repeat360(float angle)
