@@ -42,12 +42,9 @@ public class Commands
                 case "touch": Trigger(words, "OnTriggerEnter2D"); break;
                 case "stay": Trigger(words, "OnTriggerStay2D"); break;
                 case "leave": Trigger(words, "OnTriggerExit2D"); break;
-                case "type":
-                    var input = Target(words[1]).GetComponent<UIInput>();
-                    input.value = line.Split(' ', 3).Length > 2 ? line.Split(' ', 3)[2] : "";
-                    break;
+                case "type": Target(words[1]).GetComponent<UIInput>().value = line.Split(' ', 3).ElementAtOrDefault(2) ?? ""; break;
                 case "show": Show(words[1]); break;
-                case "get": Console.WriteLine(line.Substring(4) + " = " + Static(words[1]).GetValue(null)); break;
+                case "get": Console.WriteLine(words[1] + " = " + Static(words[1]).GetValue(null)); break;
                 case "screen":
                     Screen.width = int.Parse(words[1]);
                     Screen.height = int.Parse(words[2]);
@@ -62,9 +59,9 @@ public class Commands
         {
             Console.WriteLine("unknown target: " + e.Message);
         }
-        catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+        catch (Exception e)
         {
-            Console.WriteLine("bad command: " + line);
+            Console.WriteLine("bad command: " + line + " (" + e.Message + ")");
         }
         return true;
     }
