@@ -14,25 +14,18 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            var source = original as GameObject ?? ((Component)original).gameObject;
+            var source = (GameObject)original;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
             copy.components.Clear();
-            var map = new Dictionary<object, object> { [source] = copy };
             foreach (var component in source.components)
             {
                 var clone = (Component)component.MemberwiseClone();
                 clone.gameObject = copy;
                 copy.components.Add(clone);
-                map[component] = clone;
             }
-            // As in Unity, references to the original's own object and parts point at the copy's.
-            foreach (var clone in copy.components)
-                foreach (var field in Scene.Fields(clone.GetType()))
-                    if (field.GetValue(clone) is object value && map.TryGetValue(value, out var mapped))
-                        field.SetValue(clone, mapped);
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            return original is GameObject ? copy : map[original] as Object;
+            return copy;
         }
 
         public static void Destroy(Object obj)

@@ -49,11 +49,11 @@ namespace UnityEngine
         }
 
         /// <summary>Calls the named message on one component if it has it; an exception is printed
-        /// as Unity logs it, and the caller goes on. Returns whether the message was there.</summary>
-        public static bool Send(Component target, string message, params object[] args)
+        /// as Unity logs it, and the caller goes on.</summary>
+        public static void Send(Component target, string message, params object[] args)
         {
             var method = target.GetType().GetMethod(message, Instance, null, args.Select(a => a.GetType()).ToArray(), null);
-            if (method == null) return false;
+            if (method == null) return;
             try
             {
                 method.Invoke(target, args);
@@ -63,15 +63,6 @@ namespace UnityEngine
                 var inner = e.InnerException;
                 Debug.Log($"{target.GetType().Name}.{message}: {inner.GetType().Name}: {inner.Message}");
             }
-            return true;
-        }
-
-        /// <summary>Every instance field of a type and its bases, private ones included.</summary>
-        public static IEnumerable<FieldInfo> Fields(Type type)
-        {
-            for (; type != null && type != typeof(Object); type = type.BaseType)
-                foreach (var field in type.GetFields(Instance | BindingFlags.DeclaredOnly))
-                    yield return field;
         }
     }
 }
