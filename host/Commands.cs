@@ -44,7 +44,7 @@ public class Commands
                 case "leave": Trigger(words, "OnTriggerExit2D"); break;
                 case "type": Target(words[1]).GetComponent<UIInput>().value = line.Split(' ', 3).ElementAtOrDefault(2) ?? ""; break;
                 case "show": Show(words[1]); break;
-                case "get": Console.WriteLine(words[1] + " = " + Static(words[1]).GetValue(null)); break;
+                case "get": Console.WriteLine(words[1] + " = " + Static(words[1])); break;
                 case "screen":
                     Screen.width = int.Parse(words[1]);
                     Screen.height = int.Parse(words[2]);
@@ -190,11 +190,13 @@ public class Commands
     static string Describe(GameObject gameObject) => string.Join(" ",
         gameObject.Components.Where(c => c.GetType().Assembly != Scripts).Select(c => c.Describe()).Where(d => d != ""));
 
-    static FieldInfo Static(string name)
+    /// <summary>A static field's or property's value.</summary>
+    static object Static(string name)
     {
         var parts = name.Split('.', 2);
         var type = Scripts.GetType(parts[0]) ?? typeof(Scene).Assembly.GetType(parts[0]) ?? typeof(Scene).Assembly.GetType("UnityEngine." + parts[0]);
-        return type?.GetField(parts[1], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static) ?? throw new UnknownTarget(name);
+        var member = type?.GetMember(parts[1], MemberTypes.Field | MemberTypes.Property, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).FirstOrDefault();
+        return member is FieldInfo field ? field.GetValue(null) : (member as PropertyInfo)?.GetValue(null) ?? throw new UnknownTarget(name);
     }
 
     class UnknownTarget : Exception

@@ -24,9 +24,18 @@ public abstract class HostTest
     protected HostTest()
     {
         Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), "PlayerPrefs-tests.txt"));
-        foreach (var (field, value) in Initial) field.SetValue(null, Copy(value));
+        Restart();
         PlayerPrefs.DeleteAll();
         Host = new Commands();
+    }
+
+    /// <summary>The game started again after a `quit`: its statics as it starts them, PlayerPrefs
+    /// read again from their file, an empty scene.</summary>
+    protected void Restart()
+    {
+        foreach (var (field, value) in Initial) field.SetValue(null, Copy(value));
+        typeof(PlayerPrefs).GetField("values", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Scene.Clear();
     }
 
     static object Copy(object value) => value is Array array ? array.Clone() : value;

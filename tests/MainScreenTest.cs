@@ -24,10 +24,14 @@ public class MainScreenTest : HostTest
         Run("frames 3 1");
         Assert.Equal(10000, Part<Transform>("UI_Tip_Conquered.Panel_Conquered").position.x);
 
+        AppStore.Soul = 700;
+        Run("quit");
+        Restart();
         Game.Fuben = 9;
         Run("add Game", "frames 1");
         Assert.Equal(2, Game.Fuben);
         Assert.Equal(0, Game.Hero_1);
+        Assert.Equal(700, AppStore.Soul);
     }
 
     [Fact]
