@@ -155,6 +155,8 @@ public class Tip_Npc_hell_huode : MonoBehaviour {
 			if (temp_WP > 995) {
 				Destroy (gameObject);
 			}
+		} else {
+			Destroy (gameObject);
 		}
 	}
 }
