@@ -170,6 +170,8 @@ public class Tip_Npc_huode : MonoBehaviour {
 			if (temp_WP > 995 ) {
 				Destroy (this.gameObject);
 			}
+				} else {
+						Destroy (this.gameObject);
 				}
 				}
 	}
