@@ -35,7 +35,7 @@ public class UI_Ciyuan_button_in : MonoBehaviour
             UI_Tip.Tip_label_text = "史诗碎片不足";
             UI_Tip.Tip_timer = 0;
         }
-        if (Game.WP_hell >= 1)
+        if (Game.WP_hell >= 1 && !on)
         {
             Game.WP_hell = Game.WP_hell - 1;
             on = true;
