@@ -93,8 +93,8 @@ public class UI_Information_fire : MonoBehaviour
 					this.fire_label.GetComponent<UILabel>().text = "未获得";
 				}
 				// Owned, fighting and alive: the label offers rest. The sleep flag is only ever
-				// set here and on map 0, and it is cleared only when OnClick acts on it. A flag
-				// set in an earlier frame stays set until a click.
+				// set here and on map 0, and it is cleared only when OnClick rests or sends this
+				// companion to battle. A flag set in an earlier frame stays set until a click.
 				if (Warrior_DevilMaid.Have == 1 && Warrior_DevilMaid.Battle == 1 && Warrior_DevilMaid.Dead == 0)
 				{
 					base.GetComponent<UIButton>().isEnabled = true;
@@ -506,8 +506,8 @@ public class UI_Information_fire : MonoBehaviour
 	/// <summary>
 	/// NGUI calls this on click only while the button is enabled. The three branches for a
 	/// companion are separate ifs, so every flag that is set runs in this order: battle, then rest,
-	/// then revive. When both the battle and sleep flags are pending, the companion is placed and
-	/// then immediately rested within the same click.
+	/// then revive. Sending a companion to battle clears its pending sleep flag, so it is not
+	/// rested within the same click.
 	/// </summary>
 	private void OnClick()
 	{
@@ -531,6 +531,7 @@ public class UI_Information_fire : MonoBehaviour
 				this.Warrior[4].transform.position = new Vector3(100f, 0f, 0f);
 				this.Warrior[5].transform.position = new Vector3(100f, 0f, 0f);
 				this.DevilMaid_Battle = false;
+				this.DevilMaid_sleep = false;
 			}
 			// Resting moves only this companion to (100,0,0) and clears WARRIOR_Csys.HaveWarrior.
 			// The other five keep their positions.
@@ -572,6 +573,7 @@ public class UI_Information_fire : MonoBehaviour
 				this.Warrior[4].transform.position = new Vector3(100f, 0f, 0f);
 				this.Warrior[5].transform.position = new Vector3(100f, 0f, 0f);
 				this.DragonLady_Battle = false;
+				this.DragonLady_sleep = false;
 			}
 			if (this.DragonLady_sleep)
 			{
@@ -606,6 +608,7 @@ public class UI_Information_fire : MonoBehaviour
 				this.Warrior[4].transform.position = new Vector3(100f, 0f, 0f);
 				this.Warrior[5].transform.position = new Vector3(100f, 0f, 0f);
 				this.DarkSwordsman_Battle = false;
+				this.DarkSwordsman_sleep = false;
 			}
 			if (this.DarkSwordsman_sleep)
 			{
@@ -640,6 +643,7 @@ public class UI_Information_fire : MonoBehaviour
 				this.Warrior[4].transform.position = new Vector3(100f, 0f, 0f);
 				this.Warrior[5].transform.position = new Vector3(100f, 0f, 0f);
 				this.Baphomet_Battle = false;
+				this.Baphomet_sleep = false;
 			}
 			if (this.Baphomet_sleep)
 			{
@@ -674,6 +678,7 @@ public class UI_Information_fire : MonoBehaviour
 				this.Warrior[4].transform.position = this.Warrior_start.transform.position;
 				this.Warrior[5].transform.position = new Vector3(100f, 0f, 0f);
 				this.Dullahan_Battle = false;
+				this.Dullahan_sleep = false;
 			}
 			if (this.Dullahan_sleep)
 			{
@@ -708,6 +713,7 @@ public class UI_Information_fire : MonoBehaviour
 				this.Warrior[4].transform.position = new Vector3(100f, 0f, 0f);
 				this.Warrior[5].transform.position = this.Warrior_start.transform.position;
 				this.LionKing_Battle = false;
+				this.LionKing_sleep = false;
 			}
 			if (this.LionKing_sleep)
 			{
