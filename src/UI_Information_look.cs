@@ -172,12 +172,12 @@ public class UI_Information_look : MonoBehaviour {
 							label_soul.GetComponent<UILabel>().text = AppStore.Soul + "/Max";
 						}
 							
-						// Soul is divided by 2000*(SLv^3+1). For example, SLv 1 with 2000 soul
-						// gives 2000/4000 = 0.5. The float casts avoid integer division. The clamp
+						// Soul is divided by 2000*(SLv^3+1)+8000. For example, SLv 1 with 6000 soul
+						// gives 6000/12000 = 0.5. The float casts avoid integer division. The clamp
 						// keeps barSize in 0 to 1, so surplus soul shows a full bar, and a
-						// negative value shows an empty one. The divisor is at least 2000, so it
+						// negative value shows an empty one. The divisor is at least 10000, so it
 						// is never zero.
-						bar_soul.GetComponent<UIScrollBar>().barSize = Mathf.Clamp((float)AppStore.Soul / (float)(2000*(Warrior_DevilMaid.SLv*Warrior_DevilMaid.SLv * Warrior_DevilMaid.SLv +1)), 0, 1); 
+						bar_soul.GetComponent<UIScrollBar>().barSize = Mathf.Clamp((float)AppStore.Soul / (float)(2000*(Warrior_DevilMaid.SLv*Warrior_DevilMaid.SLv * Warrior_DevilMaid.SLv +1)+8000), 0, 1); 
 
 						// The experience target also grows with the cube of the level. Lv 1 needs
 						// 30*(1+1)+350 = 410, Lv 10 needs 30*(1000+1)+350 = 30380, and Lv 99 needs
@@ -259,7 +259,7 @@ public class UI_Information_look : MonoBehaviour {
 								label_soul.GetComponent<UILabel> ().text = AppStore.Soul + "/Max";
 						}
 						
-						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_DragonLady.SLv * Warrior_DragonLady.SLv * Warrior_DragonLady.SLv + 1)), 0, 1); 
+						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_DragonLady.SLv * Warrior_DragonLady.SLv * Warrior_DragonLady.SLv + 1) + 8000), 0, 1); 
 						
 						// Same experience target as case 1: 30*(Lv^3+1)+350, so level 2 needs 620.
 						if (Warrior_DragonLady.Lv < 100)
@@ -329,7 +329,7 @@ public class UI_Information_look : MonoBehaviour {
 								label_soul.GetComponent<UILabel> ().text = AppStore.Soul + "/Max";
 						}
 						
-						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_DarkSwordsman.SLv * Warrior_DarkSwordsman.SLv * Warrior_DarkSwordsman.SLv + 1)), 0, 1); 
+						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_DarkSwordsman.SLv * Warrior_DarkSwordsman.SLv * Warrior_DarkSwordsman.SLv + 1) + 8000), 0, 1); 
 						
 						// Same experience target formula as the other fighters.
 						if (Warrior_DarkSwordsman.Lv < 100)
@@ -399,7 +399,7 @@ public class UI_Information_look : MonoBehaviour {
 								label_soul.GetComponent<UILabel> ().text = AppStore.Soul + "/Max";
 						}
 						
-						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_Baphomet.SLv * Warrior_Baphomet.SLv * Warrior_Baphomet.SLv + 1)), 0, 1); 
+						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_Baphomet.SLv * Warrior_Baphomet.SLv * Warrior_Baphomet.SLv + 1) + 8000), 0, 1); 
 						
 						// Same experience target formula as the other fighters.
 						if (Warrior_Baphomet.Lv < 100)
@@ -469,7 +469,7 @@ public class UI_Information_look : MonoBehaviour {
 								label_soul.GetComponent<UILabel> ().text = AppStore.Soul + "/Max";
 						}
 						
-						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_Dullahan.SLv * Warrior_Dullahan.SLv * Warrior_Dullahan.SLv + 1)), 0, 1); 
+						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_Dullahan.SLv * Warrior_Dullahan.SLv * Warrior_Dullahan.SLv + 1) + 8000), 0, 1); 
 						
 						// Same experience target formula as the other fighters.
 						if (Warrior_Dullahan.Lv < 100)
@@ -539,7 +539,7 @@ public class UI_Information_look : MonoBehaviour {
 								label_soul.GetComponent<UILabel> ().text = AppStore.Soul + "/Max";
 						}
 						
-						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_LionKing.SLv * Warrior_LionKing.SLv * Warrior_LionKing.SLv + 1)), 0, 1); 
+						bar_soul.GetComponent<UIScrollBar> ().barSize = Mathf.Clamp ((float)AppStore.Soul / (float)(2000 * (Warrior_LionKing.SLv * Warrior_LionKing.SLv * Warrior_LionKing.SLv + 1) + 8000), 0, 1); 
 						
 						// Same experience target formula as the other fighters.
 						if (Warrior_LionKing.Lv < 100)
