@@ -24,6 +24,7 @@ public class UI_Information_look_star : MonoBehaviour {
 			if (Warrior_DevilMaid.Have == 1 && Warrior_DevilMaid.SLv < 4) {
 				AppStore.Soul -= 2000 * (Warrior_DevilMaid.SLv * Warrior_DevilMaid.SLv * Warrior_DevilMaid.SLv + 1) + 8000;
 				Warrior_DevilMaid.SLv += 1;
+				break;
 			}
 			// This check comes after the upgrade block on purpose: a hero with Have == 0 skips the
 			// upgrade, and after summoning it is not upgraded in the same click because that block
@@ -33,9 +34,8 @@ public class UI_Information_look_star : MonoBehaviour {
 				Warrior_DevilMaid.Have = 1;
 				Warrior_DevilMaid.Hp = Warrior_DevilMaid.HpMax;
 			}
-			// Both rebirth checks read SLv after the upgrade above may have raised it to 4, but Lv
-			// must already be 100 or more, so one click can both finish the last upgrade and
-			// rebirth a level-100 hero.
+			// Both rebirth checks are reached only when the upgrade above did not run, since an
+			// upgrade ends the click, so one click never both upgrades and rebirths a hero.
 			if(Warrior_DevilMaid.SLv >= 4 && Warrior_DevilMaid.Lv >= 100 && Game.WP_lvup < 100){
 				UI_Tip.Tip = true;
 				UI_Tip.Tip_label_text = "需要 100个 转生之魂";
@@ -61,6 +61,7 @@ public class UI_Information_look_star : MonoBehaviour {
 			if (Warrior_DragonLady.Have == 1 && Warrior_DragonLady.SLv < 4) {
 				AppStore.Soul -= 2000 * (Warrior_DragonLady.SLv * Warrior_DragonLady.SLv * Warrior_DragonLady.SLv + 1) + 8000;
 				Warrior_DragonLady.SLv += 1;
+				break;
 			}
 			if (Warrior_DragonLady.Have == 0) {
 				AppStore.Soul -= 5000;
@@ -86,6 +87,7 @@ public class UI_Information_look_star : MonoBehaviour {
 			if (Warrior_DarkSwordsman.Have == 1 && Warrior_DarkSwordsman.SLv < 4) {
 				AppStore.Soul -= 2000 * (Warrior_DarkSwordsman.SLv * Warrior_DarkSwordsman.SLv * Warrior_DarkSwordsman.SLv + 1) + 8000;
 				Warrior_DarkSwordsman.SLv += 1;
+				break;
 			}
 			if (Warrior_DarkSwordsman.Have == 0) {
 				AppStore.Soul -= 5000;
@@ -111,6 +113,7 @@ public class UI_Information_look_star : MonoBehaviour {
 			if (Warrior_Baphomet.Have == 1 && Warrior_Baphomet.SLv < 4) {
 				AppStore.Soul -= 2000 * (Warrior_Baphomet.SLv * Warrior_Baphomet.SLv * Warrior_Baphomet.SLv + 1) + 8000;
 				Warrior_Baphomet.SLv += 1;
+				break;
 			}
 			if (Warrior_Baphomet.Have == 0) {
 				AppStore.Soul -= 5000;
@@ -136,6 +139,7 @@ public class UI_Information_look_star : MonoBehaviour {
 			if (Warrior_Dullahan.Have == 1 && Warrior_Dullahan.SLv < 4) {
 				AppStore.Soul -= 2000 * (Warrior_Dullahan.SLv * Warrior_Dullahan.SLv * Warrior_Dullahan.SLv + 1) + 8000;
 				Warrior_Dullahan.SLv += 1;
+				break;
 			}
 			if (Warrior_Dullahan.Have == 0) {
 				AppStore.Soul -= 5000;
@@ -161,6 +165,7 @@ public class UI_Information_look_star : MonoBehaviour {
 			if (Warrior_LionKing.Have == 1 && Warrior_LionKing.SLv < 4) {
 				AppStore.Soul -= 2000 * (Warrior_LionKing.SLv * Warrior_LionKing.SLv * Warrior_LionKing.SLv + 1) + 8000;
 				Warrior_LionKing.SLv += 1;
+				break;
 			}
 			if (Warrior_LionKing.Have == 0) {
 				AppStore.Soul -= 5000;
