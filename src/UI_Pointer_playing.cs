@@ -91,6 +91,18 @@ public class UI_Pointer_playing : MonoBehaviour
             {
                 tag2_Hit = 0;
             }
+            if (tag2_Hit == 0 && Pointer != 0 && Pointer_1.HaveNpc == false)
+            {
+                tag2_Hit = 1;
+            }
+            if (tag2_Hit == 1 && Pointer != 1 && Pointer_2.HaveNpc == false)
+            {
+                tag2_Hit = 2;
+            }
+            if (tag2_Hit == 2 && Pointer != 2 && Pointer_3.HaveNpc == false)
+            {
+                tag2_Hit = 3;
+            }
         }
         // When Pointer is the last slot, the search for the second target wraps round to slot 0.
         if (Pointer == 4 && tag2_Hit != Pointer)
