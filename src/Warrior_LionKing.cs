@@ -207,7 +207,7 @@ public class Warrior_LionKing : MonoBehaviour {
 		//入侵者
 		if (Game.Map_Mun == 1 && Dead == 0 && Battle == 1) {
 			// Only attacks on map 1 while alive and in battle. A Pointer of 5 blocks the attack.
-			if ((HitCd += Time.deltaTime) >= HitCd_temp - (HitCd_temp * (Lv / 150)) && UI_Pointer_playing.Pointer != 5) {
+			if ((HitCd += Time.deltaTime) >= HitCd_temp - (HitCd_temp * (Lv / 150f)) && UI_Pointer_playing.Pointer != 5) {
 				Npc_Animator.Play ("Hit");
 				// Roll 0-100: 0-50 is a normal hit, 51-80 deals 1.5x and can also hit the tag2_Hit
 				// target, 81-100 deals 3x. Each tier has its own skill level and cooldown.
