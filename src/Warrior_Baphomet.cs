@@ -232,7 +232,7 @@ public class Warrior_Baphomet : MonoBehaviour {
         {
             // Attacks fire only on map 1 while alive and in battle. A Pointer value of 5 blocks
             // attacks, since Npc_Csys is indexed by Pointer.
-            if ((HitCd += Time.deltaTime )>= (HitCd_temp - (HitCd_temp * (Lv / 150))) && UI_Pointer_playing.Pointer != 5)
+            if ((HitCd += Time.deltaTime )>= (HitCd_temp - (HitCd_temp * (Lv / 150f))) && UI_Pointer_playing.Pointer != 5)
             {
                 Npc_Animator.Play("Hit");
                 // Integer Range(0, 101) gives 0–100. Rolls of 0–50 choose the single-target hit,

@@ -226,10 +226,9 @@ public class Warrior_DarkSwordsman : MonoBehaviour {
 		//战斗英雄
 		if(Game.Map_Mun == 1 && Dead == 0 && Battle == 1)
 		{
-			// With Lv capped at 100, the integer division Lv / 150 is 0, so the wait equals
-			// HitCd_temp seconds. A Pointer value of 5 means no target and also keeps Npc_Csys
-			// indexing within 0 to 4.
-			if((HitCd += Time.deltaTime) >= (HitCd_temp - HitCd_temp * (Lv / 150)) && UI_Pointer_playing.Pointer != 5)//CD
+			// The wait shortens with level: at Lv 100 it is a third of HitCd_temp seconds. A
+			// Pointer value of 5 means no target and also keeps Npc_Csys indexing within 0 to 4.
+			if((HitCd += Time.deltaTime) >= (HitCd_temp - HitCd_temp * (Lv / 150f)) && UI_Pointer_playing.Pointer != 5)//CD
 			{
 				Npc_Animator.Play("Hit");
 				// Roll is 0 to 100 inclusive: 0-50 gives the first attack, 51-90 the second, and

@@ -211,9 +211,9 @@ public class Warrior_DragonLady : MonoBehaviour {
 		if(Game.Map_Mun == 1 && Dead==0 && Battle==1)		//战斗地点动作处理+技能触发
 		{
 			HitCd += Time.deltaTime;		//攻击间隔计算算法
-			// Lv/150 is integer division and is 0 for every level below 150, so the interval is
-			// just HitCd_temp. Pointer 5 means no target is selected.
-			if(HitCd>=HitCd_temp - HitCd_temp*(Lv/150) && UI_Pointer_playing.Pointer!=5)
+			// The interval shortens with level: at Lv 100 it is a third of HitCd_temp. Pointer 5
+			// means no target is selected.
+			if(HitCd>=HitCd_temp - HitCd_temp*(Lv/150f) && UI_Pointer_playing.Pointer!=5)
 			{
 				Npc_Animator.Play("Hit");
 				// Random.Range with ints excludes the max, so Hit_temp is 0 to 100. Rolls 0–50

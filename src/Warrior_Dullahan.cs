@@ -217,9 +217,9 @@ public class Warrior_Dullahan : MonoBehaviour
 		}
 		if(Game.Map_Mun==1&&Dead==0&&Battle==1) //队伍战斗状态
 		{
-			// Lv/150 is integer division and stays 0 for Lv below 150, so the cooldown is just
-			// HitCd_temp. A Pointer value of 5 means there is no target.
-			if((HitCd+=Time.deltaTime)>=(HitCd_temp-HitCd_temp*(Lv/150))&&UI_Pointer_playing.Pointer!=5)
+			// The cooldown shortens with level: at Lv 100 it is a third of HitCd_temp. A Pointer
+			// value of 5 means there is no target.
+			if((HitCd+=Time.deltaTime)>=(HitCd_temp-HitCd_temp*(Lv/150f))&&UI_Pointer_playing.Pointer!=5)
 			{
 				Npc_Animator.Play("Hit");
 				// The roll runs from 0 to 100 inclusive. Values 0 to 50 give tier 1, 51 to 80 give
