@@ -22,6 +22,10 @@ public class ArenaCameraTest : HostTest
         Assert.Contains("load level ciyuan1", Run("click UI_Ciyuan_button_in", "frames 3 1"));
         Assert.Equal(0, Game.WP_hell);
         Assert.True(Game.CY_firing);
+
+        Game.WP_hell = 2;
+        Run("add UI_Ciyuan_button_in", "frames 1", "click UI_Ciyuan_button_in", "click UI_Ciyuan_button_in", "frames 3 1");
+        Assert.Equal(1, Game.WP_hell);
     }
 
     [Fact]

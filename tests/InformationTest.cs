@@ -59,4 +59,35 @@ public class InformationTest : HostTest
         Run("click UI_Close", "frames 10");
         Assert.Equal(1000, Part<Transform>("UI_Close.UI").position.x);
     }
+
+    [Fact]
+    public void A_servant_sent_back_to_battle_after_another_fought_stays_in_battle()
+    {
+        Warrior_DevilMaid.Have = 1;
+        Warrior_DragonLady.Have = 1;
+        Run("add UI_GameMun_Boss", "add UI_Information_warrior_1 warrior_Animator=7", "add UI_Information_warrior_2 warrior_Animator=7",
+            "add UI_Information_fire Warrior=6", "click UI_Information_warrior_1", "frames 1", "click UI_Information_fire", "frames 1");
+        Run("click UI_Information_warrior_2", "frames 1", "click UI_Information_fire", "frames 1");
+        Assert.Equal(0, Warrior_DevilMaid.Battle);
+        Run("click UI_Information_warrior_1", "frames 1", "click UI_Information_fire", "frames 1");
+        Assert.Equal(1, Warrior_DevilMaid.Battle);
+        Assert.Equal("休息", Part<UILabel>("UI_Information_fire.fire_label").text);
+    }
+
+    [Fact]
+    public void The_last_star_up_click_does_not_also_rebirth_the_servant()
+    {
+        Warrior_DevilMaid.Have = 1;
+        Warrior_DevilMaid.SLv = 3;
+        Warrior_DevilMaid.Lv = 100;
+        Game.WP_lvup = 100;
+        AppStore.Soul = 64000;
+        Run("add UI_Information_warrior_1 warrior_Animator=7", "add UI_Information_look_star", "click UI_Information_warrior_1", "frames 1");
+        Assert.Equal("64000 灵魂", Part<UILabel>("UI_Information_look_star.label_Price").text);
+        Run("click UI_Information_look_star", "frames 1");
+        Assert.Equal(4, Warrior_DevilMaid.SLv);
+        Assert.Equal(100, Warrior_DevilMaid.Lv);
+        Assert.Equal(100, Game.WP_lvup);
+        Assert.Equal("恶魔转生", Part<UILabel>("UI_Information_look_star.label_Price").text);
+    }
 }
