@@ -70,8 +70,8 @@ public class UI_Pointer_playing : MonoBehaviour
             }
         }
 
-        // tag2_Hit is the next occupied slot after Pointer. It is recomputed only while it equals
-        // Pointer; otherwise it keeps its last value.
+        // tag2_Hit is the next occupied slot after Pointer. It is recomputed every frame while it
+        // differs from Pointer.
         if (Pointer != 4 && tag2_Hit != Pointer)
         {
             tag2_Hit = Pointer+1;
