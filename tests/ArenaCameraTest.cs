@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 15 and 16: the arena and the camera.</summary>
+/// <summary>The arena and the camera.</summary>
 public class ArenaCameraTest : HostTest
 {
     [Fact]

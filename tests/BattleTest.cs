@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6 and 7: the field battle and auto battle.</summary>
+/// <summary>The field battle and auto battle.</summary>
 public class BattleTest : HostTest
 {
     const string Field = "add Game|add UI_GameMun_Boss|add Player|add Pointer_1|add UI_Pointer_playing Npc_Csys=6|add UI_Skill_1 Npc_Csys=6";

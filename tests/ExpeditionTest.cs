@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13 and 14: the expedition's preparation and battle.</summary>
+/// <summary>The expedition's preparation and battle.</summary>
 public class ExpeditionTest : HostTest
 {
     [Fact]

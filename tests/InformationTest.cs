@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: the information screens.</summary>
+/// <summary>The information screens.</summary>
 public class InformationTest : HostTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 2 to 5: the saved game and stage progress, the main screen, gifts and the map.</summary>
+/// <summary>The saved game and stage progress, the main screen, gifts and the map.</summary>
 public class MainScreenTest : HostTest
 {
     [Fact]

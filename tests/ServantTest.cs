@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 and 9: the servants and their dungeons.</summary>
+/// <summary>The servants and their dungeons.</summary>
 public class ServantTest : HostTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 10 and 11: the store and the item shop.</summary>
+/// <summary>The store and the item shop.</summary>
 public class StoreTest : HostTest
 {
     [Fact]
