@@ -131,7 +131,7 @@ public class NPC_BlackKnight : MonoBehaviour
 						this.Npc_Animator.Play("Dead");
 						// Removing the collider stops further trigger hits, so damage and heals
 						// cannot land during the two-second death delay.
-						Object.Destroy(base.GetComponent<BoxCollider2D>() as BoxCollider2D);
+						Object.Destroy(base.GetComponent<BoxCollider2D>());
 						this.BY_effect.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 						this.HJ_effect.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
 						this.CS_effect.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
