@@ -75,10 +75,9 @@ public class DevilMaid_Skill_2 : MonoBehaviour {
 
 			Instantiate(Say_Hit, transform.position, transform.rotation);
 			
-			// Damage scales with Skill_1_lv, not Skill_2_lv: 90..110% of Attack × (1 + 0.2 ×
-			// level).
-			Game.Warrior_Attack_temp = UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_1_lv)) * 0.9),   //最大随机
-		                                                    (int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_1_lv)) * 1.1));    
+			// Damage scales with Skill_2_lv: 90..110% of Attack × (1 + 0.2 × level).
+			Game.Warrior_Attack_temp = UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_2_lv)) * 0.9),   //最大随机
+		                                                    (int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_2_lv)) * 1.1));    
 			Instantiate(Skill_Fire_Effect, Fire_Effect_Csys.transform.position, Fire_Effect_Csys.transform.rotation);
 			Instantiate(Skill_Hit_Effect, Npc_Csys[UI_Pointer_playing.Pointer].transform.position, Skill_Hit_Effect.transform.rotation);
 			

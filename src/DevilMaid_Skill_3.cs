@@ -73,10 +73,10 @@ public class DevilMaid_Skill_3 : MonoBehaviour {
 
 			Instantiate(Say_Hit, transform.position, transform.rotation);
 
-			// The rolled value is scaled by 1.5 and truncated; e.g. Attack 100 at Skill_1 level 0
+			// The rolled value is scaled by 1.5 and truncated; e.g. Attack 100 at Skill_3 level 0
 			// rolls 90..109, giving 135..163.
-			Game.Warrior_Attack_temp =(int)(UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_1_lv)) * 0.9),   //最大随机
-		                                                                (int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_1_lv)) * 1.1)) * 1.5);                                         
+			Game.Warrior_Attack_temp =(int)(UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_3_lv)) * 0.9),   //最大随机
+		                                                                (int)((Warrior_DevilMaid.Attack + Warrior_DevilMaid.Attack * (0.2 * Warrior_DevilMaid.Skill_3_lv)) * 1.1)) * 1.5);                                         
 			Instantiate(Skill_Fire_Effect, Fire_Effect_Csys.transform.position, Fire_Effect_Csys.transform.rotation);
 			Instantiate(Skill_Hit_Effect, Npc_Csys[UI_Pointer_playing.Pointer].transform.position, Skill_Hit_Effect.transform.rotation);
 			

@@ -290,9 +290,9 @@ public class UI_button_auto : MonoBehaviour
 					
 					Warrior_DevilMaid.Hiting=true;
 					
-					// This damage roll reads Skill_1_lv, not Skill_3_lv, and the result is scaled
+					// This damage roll reads Skill_3_lv, and the result is scaled
 					// by 1.5 before the cast to int.
-					Game.Warrior_Attack_temp=(int)(UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_1_lv)*0.9),(int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_1_lv)*1.1))*1.5);
+					Game.Warrior_Attack_temp=(int)(UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_3_lv)*0.9),(int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_3_lv)*1.1))*1.5);
 					
 					Instantiate(DevilMaid_Skill_Fire3_Effect,DevilMaid_Csys.transform.position,DevilMaid_Csys.transform.rotation);
 					
@@ -316,7 +316,7 @@ public class UI_button_auto : MonoBehaviour
 					
 					Warrior_DevilMaid.Hiting=true;
 					
-					Game.Warrior_Attack_temp=UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_1_lv)*0.9),(int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_1_lv)*1.1));
+					Game.Warrior_Attack_temp=UnityEngine.Random.Range((int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_2_lv)*0.9),(int)((Warrior_DevilMaid.Attack+Warrior_DevilMaid.Attack*0.2*Warrior_DevilMaid.Skill_2_lv)*1.1));
 					
 					Instantiate(DevilMaid_Skill_Fire2_Effect,DevilMaid_Csys.transform.position,DevilMaid_Csys.transform.rotation);
 					Instantiate(DevilMaid_Skill_Hit2_Effect,Npc_Csys[UI_Pointer_playing.Pointer].transform.position,DevilMaid_Skill_Hit2_Effect.transform.rotation);

@@ -74,4 +74,23 @@ public class ServantTest : HostTest
         Assert.Equal(1, Warrior_DevilMaid.Dead);
         Assert.Contains("load level main", Run("frames 5"));
     }
+
+    [Fact]
+    public void DevilMaid_skills_2_and_3_scale_with_their_own_levels_by_hand_and_in_auto()
+    {
+        Warrior_DevilMaid.Skill_2_lv = 5;
+        Warrior_DevilMaid.Skill_3_lv = 5;
+        Run("add UI_GameMun_Fuben1", "add Warrior_DevilMaid Npc_Csys=6", "add Pointer_1", "add UI_Pointer_playing Npc_Csys=6",
+            "add DevilMaid_Skill_2 Npc_Csys=6", "add DevilMaid_Skill_3 Npc_Csys=6", "stay Pointer_1 Npc", "frames 250", "click DevilMaid_Skill_2");
+        Assert.InRange(Game.Warrior_Attack_temp, 264, 323);
+        Run("frames 30", "click DevilMaid_Skill_3");
+        Assert.InRange(Game.Warrior_Attack_temp, 396, 484);
+
+        AppStore.VIPtimer = 100;
+        Run("add UI_button_auto skill_button=7 Npc_Csys=6", "frames 30", "click UI_button_auto");
+        Run("frames 200");
+        Assert.InRange(Game.Warrior_Attack_temp, 264, 323);
+        Run("frames 90");
+        Assert.InRange(Game.Warrior_Attack_temp, 396, 484);
+    }
 }
