@@ -26,6 +26,12 @@ public class MainCamera : MonoBehaviour
         {
             this.GetComponent<Camera>().orthographicSize = 26.83f;
         }
+        // Tall phones, such as 19.5:9 at about 0.46, keep the width of the 16:9 view:
+        // 5 * 16 / 9 / 0.45.
+        if (XY < 0.5 && XY > 0.4)
+        {
+            this.GetComponent<Camera>().orthographicSize = 19.75f;
+        }
         if (XY <= 0.55&& XY >= 0.5)
         {
             this.GetComponent<Camera>().orthographicSize = 17.12f;

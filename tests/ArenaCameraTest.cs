@@ -61,6 +61,8 @@ public class ArenaCameraTest : HostTest
         Assert.Equal(5f, Part<Camera>("MainCamera").orthographicSize);
         Run("screen 1024 768", "frames 1");
         Assert.Equal(6.68f, Part<Camera>("MainCamera").orthographicSize);
+        Run("screen 1080 2340", "frames 1");
+        Assert.Equal(19.75f, Part<Camera>("MainCamera").orthographicSize);
 
         Assert.Equal(-6.7f, Part<Transform>("Button_Camera_Left.Camera").position.x);
         Run("press Button_Camera_Right", "frames 4", "release Button_Camera_Right", "frames 1");
